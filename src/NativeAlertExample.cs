@@ -34,12 +34,12 @@ private void OnAlertFinish(string clickedBtn)
 	if( clickedBtn == "Yes" && test=="guns")
 	{
 		// Guns buy allSkus[1] and levels buy allSkus[3].
-		GoogleIAB.purchaseProduct(IGamesInApps.Instance.allSkus[1]);
+		GoogleIAB.purchaseProduct(DaldaLorInApps.Instance.allSkus[1]);
       
 	}
 	if( clickedBtn == "Yes" && test=="level")
 	{
-		GoogleIAB.purchaseProduct(IGamesInApps.Instance.allSkus[3]);
+		GoogleIAB.purchaseProduct(DaldaLorInApps.Instance.allSkus[3]);
       
 	}
 }

@@ -171,7 +171,7 @@ public class SelectGun : MonoBehaviour {
 		bg = GameObject.Find("bg").guiTexture;
 		bg.pixelInset = new Rect(0,0,Screen.width * 0.9f,Screen.height * 0.85f);
 		#endregion
-			Menu.frommenu = false;
+			menuScript.frommenu = false;
 
 		#region moneytext
 		guiStyle.fontStyle = FontStyle.Bold; 
@@ -233,13 +233,13 @@ public class SelectGun : MonoBehaviour {
 
         if (swipe) 
         {
+            Swipe();
         }
     }
 
     /// <summary>
     /// Shows only the model, name image, name text and cost text of currentIndex and moves the
-    /// highlight onto its box. Any value outside 1..5 matches no case and changes nothing, so
-    /// currentIndex 6 (which Swipe can set) leaves the view as it was.
+    /// highlight onto its box. Any value outside 1..5 matches no case and changes nothing.
     /// </summary>
     void CheckIndex()
     {
@@ -565,19 +565,20 @@ public class SelectGun : MonoBehaviour {
     
     }
     /// <summary>
-    /// Reads horizontal swipes inside the middle band of the screen. A right swipe steps the index
-    /// down and a left swipe steps it up; the ends wrap through 6 and 1. The swipe direction is
-    /// normalised, so a mostly horizontal drag needs |x| &gt; 0.8 and |y| &lt; 0.5.
+    /// Reads horizontal swipes that start inside the middle band of the screen. A right swipe steps
+    /// the index down and a left swipe steps it up; the ends wrap between 5 and 1, and the view is
+    /// refreshed as a box tap does. The swipe direction is normalised, so a mostly horizontal drag
+    /// needs |x| &gt; 0.8 and |y| &lt; 0.5.
     /// </summary>
     public void Swipe()
     {
+        if (Input.GetMouseButtonDown(0))
+        {
+            firstPressPos = new Vector2(Input.mousePosition.x, Input.mousePosition.y);
+        }
+
         if (firstPressPos.x > Screen.width * 0.23f && firstPressPos.x < Screen.width * 0.78f && firstPressPos.y>Screen.height * 0.25f)		
         {
-            if (Input.GetMouseButtonDown(0))
-            {
-                firstPressPos = new Vector2(Input.mousePosition.x, Input.mousePosition.y);
-            }
-
             if (Input.GetMouseButtonUp(0))
             {
 
@@ -589,7 +590,7 @@ public class SelectGun : MonoBehaviour {
             {
                 if (currentIndex <=1 )
                 {
-                   	currentIndex = 6;
+                   	currentIndex = 5;
                 }
                 else
                 {
@@ -598,10 +599,12 @@ public class SelectGun : MonoBehaviour {
                 Debug.Log(currentIndex);
                 loadIndex = false;
                  Debug.Log(currentIndex+"index");
+                CheckIndex();
+                checkLocks();
             }
             if (currentSwipe.x < -0.8 && currentSwipe.y > -0.5f && currentSwipe.y < 0.5f)
             {
-                if (currentIndex >=6)
+                if (currentIndex >=5)
                 {
                     currentIndex = 1;
                 }
@@ -611,6 +614,8 @@ public class SelectGun : MonoBehaviour {
                 }
                 Debug.Log(currentIndex + "index");
                 loadIndex = false;
+                CheckIndex();
+                checkLocks();
 
             }
             }

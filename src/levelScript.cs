@@ -1,8 +1,6 @@
 using UnityEngine;
-using JsonFx.Json; 
 using System.Xml.Serialization;
 using System;
-using Com.P31.Rest.Android;
 
 public class levelScript : MonoBehaviour {
 	public static bool isHiding;

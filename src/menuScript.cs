@@ -245,4 +245,9 @@ public class menuScript : MonoBehaviour {
 	
 	public static int showedtimes=	0;
 	
+	/// <summary>
+	/// Cleared by the level map and the gun screen once the player has left the menu.
+	/// </summary>
+	public static bool frommenu;
+	
 }

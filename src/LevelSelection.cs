@@ -3,10 +3,11 @@ using UnityEngine;
 /// <summary>
 /// Level map showing the unlocked levels. Next and Prev slide the map between its two pages.
 /// </summary>
-public class SelectLevel : MonoBehaviour
+public class LevelSelection : MonoBehaviour
 {
 
-    public static int LevelNum =2;
+    public static int clickedLevel =2;
+    public static int totalScore;
     public GameObject LevelBg;
     GUITexture Next;
     GUITexture Prev;
@@ -22,9 +23,20 @@ public class SelectLevel : MonoBehaviour
     Ray ray;
     RaycastHit hit;
 
+    void Awake()
+    {
+        // Every third visit to the map asks to unlock all levels, as the gun screen does for guns.
+        NativeAlertExample.levelshowtimes += 1;
+        if (NativeAlertExample.levelshowtimes >= 3)
+        {
+            NativeAlertExample.ShowAlert1();
+            NativeAlertExample.levelshowtimes = 0;
+        }
+    }
+
     void Start()
     {
-        Menu.frommenu = false;
+        menuScript.frommenu = false;
         Next = GUIUtils.FindAndFit("Next");
         Prev = GUIUtils.FindAndFit("Prev");
         Home = GUIUtils.FindAndFit("Home");
@@ -84,7 +96,7 @@ public class SelectLevel : MonoBehaviour
                 if (hit.transform.name == "Level" + i)
                 {
                     Loading.levelName = "Level" + i;
-                    LevelNum = i;
+                    clickedLevel = i;
                     Application.LoadLevel("LevelTarget");
                     print("i:=" + i);
                 }
