@@ -25,8 +25,9 @@ public static class Program
 		string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 		string arg = words.Length > 1 ? words[1] : "";
 		float number;
+		Vector3? at = words.Length > 0 && words[0] == "tap" ? Where(arg) : null;
 		if (words.Length == 0) return;
-		else if (words[0] == "tap" && Where(arg) != null) Touch(Where(arg).Value, Where(arg).Value);
+		else if (at != null) Touch(at.Value, at.Value);
 		else if (words[0] == "tap") Console.WriteLine("nothing named " + arg + " is on the screen");
 		else if (words[0] == "swipe" && (arg == "left" || arg == "right"))
 		{
