@@ -399,8 +399,8 @@ void Awake(){
 	void Update () {
 		if (Input.GetMouseButtonDown (0)) {
 
-			// checkClicked is set only by ShowHelp, so a click closes the help popup only after it
-			// has been shown.
+			// checkClicked is set by ShowHelp, and again by CheckClickEnable once play has run a
+			// second, so the click after either runs HideHelp.
 			if(checkClicked){
 				checkClicked=false;
 					print("Help Hided");
@@ -420,6 +420,10 @@ void Awake(){
 		HelpObj.SetActive(true);
 			HelpObj.transform.localPosition=new Vector3(0,0,0);
 		}
+	}
+
+	void CheckClickEnable(){
+		checkClicked=true;
 	}
 
 	void HideHelp(){

@@ -190,7 +190,9 @@ public class GameTests
 	public void LevelOneHelpPausesAgainUntilTheNextTap()
 	{
 		LevelSelection.clickedLevel = 1;
-		Assert.Contains("Showing Help", Play("load LEVEL1", "tap acceptBtn"));
+		string accepted = Play("load LEVEL1", "tap acceptBtn");
+		Assert.Contains("Showing Help", accepted);
+		Assert.DoesNotContain("couldn't be called", accepted);
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(0, Obj("HelpPopUp").transform.position.y);
 		Play("tap l1");
