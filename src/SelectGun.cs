@@ -522,7 +522,7 @@ public class SelectGun : MonoBehaviour {
                     // 12000 buying slot 2 (cost 1500) leaves 10500.
                     PlayerPrefs.SetInt("TotalMoney", PlayerPrefs.GetInt("TotalMoney") - GunCost[currentIndex - 1]);
                     Buybtn.gameObject.guiTexture.texture = Resources.Load("Enquip_BT") as Texture2D;
-                    GameObject coineffectobj = (GameObject)Instantiate(coineffect, new Vector3(0, 1.5f, 1), new Quaternion(0, 0, 0, 0));
+                    GameObject coineffectobj = (GameObject)Instantiate(coineffect, new Vector3(0, 1.5f, 1), new Quaternion(0, 0, 0, 1));
                     UnlockGuns[currentIndex - 1] = true;
                     Destroy(coineffectobj, 0.5f);
                     // The unlock is also saved to PlayerPrefs as the string "true" under that

@@ -38,8 +38,8 @@ public class SetTarget : MonoBehaviour {
 
     void MovingControls( Vector2 position)
     {
-        // closeButton is assigned only after the 2 s wait, so a tap before then dereferences null.
-        if (closeButton.GetScreenRect().Contains(position) && closeButton.gameObject.activeInHierarchy)
+        // closeButton is assigned only after the 2 s wait; a tap before then does nothing.
+        if (closeButton && closeButton.GetScreenRect().Contains(position) && closeButton.gameObject.activeInHierarchy)
         {
     		// Restores normal time and a 60 fps target, then hides the popup and shows the gun
     		// view again.

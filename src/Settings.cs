@@ -39,9 +39,9 @@ public class settings : MonoBehaviour {
 	void Update () {
 		
 		
-		// Nothing happens unless the button is held. While the back rect stays touched,
-		// MovementControl schedules LoadOnBack again on every held frame.
-		if(Input.GetMouseButton(0))
+		// Only the frame the button goes down counts, so holding the back rect schedules
+		// LoadOnBack once.
+		if(Input.GetMouseButtonDown(0))
 		{
 			ButtonEvent();
 			

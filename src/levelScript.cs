@@ -210,6 +210,8 @@ void Awake(){
 			// Fires once the kill count reaches the level target; using >= means extra kills past
 			// the target still finish the level.
 			if (currentTarget >= levelTarget ) {
+				// The countdown stops here, so it cannot fail a level that is already won.
+				timerClass.timerstop=true;
 				gunView.SetActive(false);
 				// player shoot all target
 				Invoke ("LevelBeforePopup", 1);
@@ -406,9 +408,9 @@ void Awake(){
 					print("Help Hided");
 				HideHelp();
 			}
-			// Every click is also tested against the accept button, so a click that closes the
-			// help still reaches MovementControl.
-			MovementControl ((Vector2)Input.mousePosition);
+			// Clicks are tested against the accept button only while the briefing is up; once play
+			// has started, a click in its area (the one that closes the help too) does nothing more.
+			if(!gamePauseBoolForIntro) MovementControl ((Vector2)Input.mousePosition);
 		}
 	}
 

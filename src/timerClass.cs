@@ -104,8 +104,8 @@ public class timerClass : MonoBehaviour
 			} 
 		}
 		
-		// This check runs whether or not timerstop is set.
-		if(timeRemaining<=0 && minuteRemaining <= 0)
+		// Runs once: timerstop, set here, ends both the countdown and this check.
+		if(!timerstop && timeRemaining<=0 && minuteRemaining <= 0)
 		{
 			timerstop=true;
 			timeRemaining=0;

@@ -167,6 +167,8 @@ public class GameTests
 		Play("tap acceptBtn");
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(Obj("introPanel").activeSelf);
+		timerClass.minuteRemaining = 0;
+		timerClass.timeRemaining = 1;
 		levelScript.currentTarget = levelScript.levelTarget;
 		GameObject.Find("LevelScript").SendMessage("WaitForLevelComplete");
 		Play("wait 1.5");
@@ -198,6 +200,8 @@ public class GameTests
 		Play("tap l1");
 		Assert.Equal(1, Time.timeScale);
 		Assert.Null(Obj("HelpPopUp"));
+		Assert.DoesNotContain("Showing Help", Play("tap acceptBtn"));
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]
@@ -205,7 +209,10 @@ public class GameTests
 	{
 		Play("load LEVEL2", "tap acceptBtn");
 		Assert.Equal("01:30", Timer());
-		Assert.Contains("level failed can trace here", Play("wait 95"));
+		FailureCount heard = Obj("LevelScript").AddComponent<FailureCount>();
+		Play("wait 91");
+		Assert.Equal(1, heard.count);
+		Assert.Contains("level failed can trace here", Play("wait 4"));
 		Assert.Equal("levelFailed", Engine.scene);
 	}
 
@@ -270,4 +277,11 @@ public class GameTests
 	{
 		Assert.Contains("\"Distance:10 Feet\"", Play("load test", "look"));
 	}
+}
+
+/// <summary>Counts the failure messages that the level timer sends to the LevelScript object.</summary>
+public class FailureCount : MonoBehaviour
+{
+	public int count;
+	void LevelFailedBeforePopup() { count++; }
 }
