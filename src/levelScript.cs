@@ -32,7 +32,7 @@ public class levelScript : MonoBehaviour {
 	//pausing the game flags
 	GameObject gunView;
 
-	bool gamePauseBoolForIntro;		// bools flgs
+	bool playStarted;		// bools flgs
 
 
 	public static int currentLevel;
@@ -195,13 +195,13 @@ void Awake(){
 		// StartAfterIntro restores it.
 		Time.timeScale=0;
 		// The flag is false while the briefing is up and true once play starts.
-		gamePauseBoolForIntro = false;
+		playStarted = false;
 		gunView.SetActive(false);
 	}
 
 	void StartAfterIntro(){
 		Time.timeScale=1;
-		gamePauseBoolForIntro = true;
+		playStarted = true;
 		gunView.SetActive(true);
 	}
 
@@ -227,10 +227,10 @@ void Awake(){
 		// notes needs at least eleven entries for level 10 to show its note.
 		notes [LevelSelection.clickedLevel].enabled=true;
 		mainCam.SetActive(true);
-		Invoke ("CheckForLeveComplete", 2);
+		Invoke ("CheckForLevelComplete", 2);
 
 	}
-	public void  CheckForLeveComplete(){
+	public void  CheckForLevelComplete(){
 			// Level 10 and above go to the win scene; every lower level goes to the normal result
 			// scene.
 			if (LevelSelection.clickedLevel >= 10) {
@@ -410,7 +410,7 @@ void Awake(){
 			}
 			// Clicks are tested against the accept button only while the briefing is up; once play
 			// has started, a click in its area (the one that closes the help too) does nothing more.
-			if(!gamePauseBoolForIntro) MovementControl ((Vector2)Input.mousePosition);
+			if(!playStarted) MovementControl (Input.mousePosition);
 		}
 	}
 
