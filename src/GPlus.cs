@@ -62,9 +62,9 @@ public class GPlus : MonoBehaviour {
 	}
 	
 	
-	public  void SetPosition(int xxx, int yyy) {
+	public  void SetPosition(int x, int y) {
 		if(PlusButton != null)
-			PlusButton.SetPosition (xxx, yyy);
+			PlusButton.SetPosition (x, y);
 	}
 	
 }
