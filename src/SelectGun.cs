@@ -60,7 +60,7 @@ public class SelectGun : MonoBehaviour {
 	private Vector3 levelPos4  = new Vector3(-90,0,2);
 	private Vector3 levelPos5  = new Vector3(-120,0,2);
     GUIText[] Lock = new GUIText[5];
-	private int totallevels = 5;
+	private int totalGuns = 5;
 	
 	private int increase = 30;
     public GameObject coineffect;
@@ -256,7 +256,7 @@ public class SelectGun : MonoBehaviour {
         {
             case 1:
                 clickCount = 0;
-                hover.transform.position = new Vector3(hoverPos1.x, hoverPos1.y, hoverPos1.z);
+                hover.transform.position = hoverPos1;
                 gunModel1.SetActive(true);
                 gunModel2.SetActive(false);
                 gunModel3.SetActive(false);
@@ -283,7 +283,7 @@ public class SelectGun : MonoBehaviour {
                 break;
             case 2:
                 clickCount = 1;
-                hover.transform.position = new Vector3(hoverPos2.x, hoverPos2.y, hoverPos2.z);
+                hover.transform.position = hoverPos2;
                 gunModel1.SetActive(false);
                 gunModel2.SetActive(true);
                 gunModel3.SetActive(false);
@@ -309,7 +309,7 @@ public class SelectGun : MonoBehaviour {
                 break;
             case 3:
                 clickCount = 2;
-                hover.transform.position  = new Vector3(hoverPos3.x, hoverPos3.y, hoverPos3.z);
+                hover.transform.position  = hoverPos3;
                 gunModel1.SetActive(false);
                 gunModel2.SetActive(false);
                 gunModel3.SetActive(true);
@@ -336,7 +336,7 @@ public class SelectGun : MonoBehaviour {
                 break;
             case 4:
                 clickCount = 3;
-                hover.transform.position = new Vector3(hoverPos4.x, hoverPos4.y, hoverPos4.z);
+                hover.transform.position = hoverPos4;
                 gunModel1.SetActive(false);
                 gunModel2.SetActive(false);
                 gunModel3.SetActive(false);
@@ -363,7 +363,7 @@ public class SelectGun : MonoBehaviour {
                 break;
             case 5:
                 clickCount = 4;
-                hover.transform.position = new Vector3(hoverPos5.x, hoverPos5.y, hoverPos5.z);
+                hover.transform.position = hoverPos5;
                 gunModel1.SetActive(false);
                 gunModel2.SetActive(false);
                 gunModel3.SetActive(false);
@@ -427,7 +427,7 @@ public class SelectGun : MonoBehaviour {
         // once.
         GUI.Label(new Rect(Screen.width / 1.35f, Screen.height / 1.25f, 1000, 1000), "Available Money" + "\n         " + "$ " +PlayerPrefs.GetInt("TotalMoney").ToString(), guiStyle);
 
-        if(clickCount< totallevels-1)
+        if(clickCount< totalGuns-1)
         {
         }
 		
