@@ -62,7 +62,6 @@ public class menuScript : MonoBehaviour {
 		bgSound.SetActive(true);
 	}
 	void Start () {
-		string ComeFrom=PlayerPrefs.GetString("ComeFrom","Menus");
 		Camera1 = GameObject.Find("Camera1");
 		// The intro clip plays at the camera. The looping bgSound object is switched on 4.4 s
 		// later by EnableBgSound.
@@ -101,12 +100,12 @@ public class menuScript : MonoBehaviour {
 		
 		
 		// The scene-placed positions are saved so HideMenu can move each button back to them.
-		playBtn_prePos =new Vector3(playBtn.transform.position.x,playBtn.transform.position.y,playBtn.transform.position.z);
-		setting_prePos=new Vector3(settings_Btn.transform.position.x, settings_Btn.transform.position.y, settings_Btn.transform.position.z);
-		mgbtn_prePos=new Vector3(mg_btn.transform.position.x, mg_btn.transform.position.y, mg_btn.transform.position.z);
-		storeGuiPrePos=new Vector3(storeGui.transform.position.x, storeGui.transform.position.y, storeGui.transform.position.z);
-		_leaderPrePos=new Vector3(_leader.transform.position.x, _leader.transform.position.y, _leader.transform.position.z);
-		_achvmntPrePos=new Vector3(_achvmnt.transform.position.x, _achvmnt.transform.position.y, _achvmnt.transform.position.z);
+		playBtn_prePos =playBtn.transform.position;
+		setting_prePos=settings_Btn.transform.position;
+		mgbtn_prePos=mg_btn.transform.position;
+		storeGuiPrePos=storeGui.transform.position;
+		_leaderPrePos=_leader.transform.position;
+		_achvmntPrePos=_achvmnt.transform.position;
 		
 		Invoke("MenuAds",0.4f);
 	}
