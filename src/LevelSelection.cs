@@ -29,7 +29,7 @@ public class LevelSelection : MonoBehaviour
         NativeAlertExample.levelshowtimes += 1;
         if (NativeAlertExample.levelshowtimes >= 3)
         {
-            NativeAlertExample.ShowAlert1();
+            NativeAlertExample.ShowLevelAlert();
             NativeAlertExample.levelshowtimes = 0;
         }
     }
@@ -91,7 +91,7 @@ public class LevelSelection : MonoBehaviour
         if (Physics.Raycast(ray, out hit))
         {
             // A raycast hit on "LevelN" records N and opens the target screen.
-            for (int i = 1; i <= 10; i++)
+            for (int i = 1; i <= Levels.Length; i++)
             {
                 if (hit.transform.name == "Level" + i)
                 {
