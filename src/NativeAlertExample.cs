@@ -2,13 +2,13 @@ using UnityEngine;
 using NativeAlert;
 
 /// <summary>
-/// Yes/No unlock prompts. test records which prompt is open so the shared finish callback can pick
+/// Yes/No unlock prompts. shownAlert records which prompt is open so the shared finish callback can pick
 /// the product.
 /// </summary>
 public class NativeAlertExample : MonoBehaviour {
 
 		
-public static string	test=string.Empty;
+public static string	shownAlert=string.Empty;
 
 string log = string.Empty;
 
@@ -31,13 +31,13 @@ private void OnDisable()
 private void OnAlertFinish(string clickedBtn)
 {
 	// "Yes" must match the button label passed in ShowAlert exactly.
-	if( clickedBtn == "Yes" && test=="guns")
+	if( clickedBtn == "Yes" && shownAlert=="guns")
 	{
 		// Guns buy allSkus[1] and levels buy allSkus[3].
 		GoogleIAB.purchaseProduct(DaldaLorInApps.Instance.allSkus[1]);
       
 	}
-	if( clickedBtn == "Yes" && test=="level")
+	if( clickedBtn == "Yes" && shownAlert=="level")
 	{
 		GoogleIAB.purchaseProduct(DaldaLorInApps.Instance.allSkus[3]);
       
@@ -58,13 +58,13 @@ public static int levelshowtimes=0;
 	
 	public static void ShowAlert()
 	{
-		test="guns";
+		shownAlert="guns";
 		AndroidNativeAlert.ShowAlert(  string.Empty, "Do you want to unlock all Guns?", "Yes", "No" );
 	}
 	
-	public static void ShowAlert1()
+	public static void ShowLevelAlert()
 	{
-		test="level";
+		shownAlert="level";
 		AndroidNativeAlert.ShowAlert(  string.Empty, "Do you want to unlock all levels?", "Yes", "No" );
 	}
 }

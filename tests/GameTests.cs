@@ -15,7 +15,7 @@ public class GameTests
 		Time.timeScale = 1;
 		SelectGun.UnlockGuns = new bool[] { true, false, false, false, false };
 		NativeAlertExample.gunsshowtimes = NativeAlertExample.levelshowtimes = 0;
-		NativeAlertExample.test = string.Empty;
+		NativeAlertExample.shownAlert = string.Empty;
 		LevelSelection.clickedLevel = 2;
 		GoogleIAB.requests.Clear();
 	}
