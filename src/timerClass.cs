@@ -71,7 +71,7 @@ public class timerClass : MonoBehaviour
 					minuteRemaining = 1;
 					break;
 				default:
-					timeRemaining = 00;
+					timeRemaining = 0;
 					minuteRemaining = 3;
 					break;
 			}
