@@ -17,7 +17,7 @@ public class settings : MonoBehaviour {
 		bg.pixelInset = new Rect(0,0,Screen.width*.65f,Screen.height*.8f);
 		
 		title = GameObject.Find("title").guiTexture;
-		title.pixelInset = (new Rect(0,0,Screen.width*.4f,Screen.height*.16f));
+		title.pixelInset = new Rect(0,0,Screen.width*.4f,Screen.height*.16f);
 		
 		blackBg = GameObject.Find("blackbg").guiTexture;
 		blackBg.pixelInset=new Rect(0,0,Screen.width,Screen.height);
